@@ -1,6 +1,9 @@
 using System; 
+using System.Configuration;
 using System.Net.Sockets;
 using System.Net;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 
 partial class EnviarPacote
@@ -14,6 +17,13 @@ partial class EnviarPacote
     // Codigo controle transmissao (free or busy)
     public static byte BUSY = 0x01;
     public static byte FREE = 0x00;
+    // Codigos de comando (Ethernet)
+    public static byte LE_PRESET = 0x01;                    // le todos os registros
+    public static byte ESCREVE_REGISTRO = 0x02;             // escreve um registro
+    public static byte NOME_PRESET = 0x03;                  // nome e tipo de uma posicao de preset
+    public static byte COMBO_VU = 0x04;                     // selecao dos medidores
+    public static byte STATUS_VU = 0x66;                    // palavras de estado (MandaDados)
+    public static byte FINDER = 0x46;                       // procura equipamentos na rede
 
     public unsafe byte* bufferCircular;                     // buffer que guarda toda a configuração do preset
     
@@ -28,7 +38,7 @@ partial class EnviarPacote
     public int iTail;                                       // endereco de fim da flash FREE
 
     public uint uRespostaArm;
-    public unsafe int* uValorArm;
+    public IntPtr uValorArm;                                // 15 palavras de estado (vu meters e leds)
 
     public unsafe SByte* vetorNomePreset;                   // nome do preset, 24 bytes
     public unsafe byte* vetorProgramacao;                   // programação do préset, variavel de tamanho
@@ -101,7 +111,8 @@ partial class EnviarPacote
         udpClientDebug = new UdpClient();
         udpClientFinder.EnableBroadcast = true;      
         RemoteIpFinder = new IPEndPoint(IPAddress.Any, 0);
-        
+        uValorArm = Marshal.AllocHGlobal(15 * 4);
+        Marshal.Copy(new int[15], 0, uValorArm, 15);
     }
 
     public void MandaDados()
@@ -282,5 +293,51 @@ partial class EnviarPacote
         // gives 300 - 260 = 40.
         int i = UDPUSBFIFOSIZE - BufferVuLivre();
         return i;
+    }
+
+    // Envia o pedido do finder para o endereco e a porta do App.config; as respostas chegam no
+    // udpClientFinder.
+    public void FinderService()
+    {
+        IPAddress endereco = IPAddress.Parse(ConfigurationManager.AppSettings["finderEndereco"]);
+        int porta = int.Parse(ConfigurationManager.AppSettings["finderPorta"]);
+        byte[] pedido = { 0xCD, 0xAB, FINDER };
+        udpClientFinder.Send(pedido, pedido.Length, new IPEndPoint(endereco, porta));
+    }
+
+    // Seleciona os medidores do equipamento: 04 a b c d
+    public void montaPacoteComboVU(byte a, byte b, byte c, byte d)
+    {
+        byte[] pacote = { COMBO_VU, a, b, c, d };
+        udpClient.Send(pacote, pacote.Length);
+    }
+
+    // Escreve o pacote no equipamento e espera a resposta (pacoteChegou = 1) ou o fim do tempo do
+    // timerAlive (pacoteChegou = 2). No modo USB nenhum dispositivo HID esta aberto, entao nada e
+    // escrito.
+    public unsafe bool EscreveHardware(byte* dados, int tam, bool bReservado)
+    {
+        if (bModoTransmissao != ETH)
+            return false;
+        byte[] pacote = new byte[tam];
+        Marshal.Copy((IntPtr)dados, pacote, 0, tam);
+        udpClient.Send(pacote, tam);
+        DAP4FM.Module1.es = true;
+        pacoteChegou = 0;
+        while (pacoteChegou == 0)
+        {
+            Application.DoEvents();
+            if (udpClient.Available > 0)
+            {
+                udpReceiveBytes = udpClient.Receive(ref RemoteIpEndPoint);
+                pacoteChegou = 1;
+            }
+            else
+            {
+                Thread.Sleep(1);
+            }
+        }
+        DAP4FM.Module1.es = false;
+        return pacoteChegou == 1;
     }
 }

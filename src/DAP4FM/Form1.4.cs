@@ -120,8 +120,6 @@ namespace DAP4FM
 
 		private static bool time_out;
 
-		private static ResourceManager rm;
-
 		private void button45_Click(object sender, EventArgs e)
 		{
 			if (edtSenha1.Text == "&" && edtSenha2.Text == "@" && edtSenha3.Text == "*" && edtSenha4.Text == "!")
