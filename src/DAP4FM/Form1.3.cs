@@ -851,7 +851,17 @@ namespace DAP4FM
 
         private void button21_Click(System.Object sender, System.EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://vendor.example/pt/dap4-fm-resumo");
+            string resumo = "http://vendor.example/pt/dap4-fm-resumo";
+            try
+            {
+                System.Diagnostics.Process.Start(resumo);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // O Mono no Linux nunca entrega um endereco web ao navegador por Process.Start;
+                // o xdg-open entrega.
+                System.Diagnostics.Process.Start("xdg-open", resumo);
+            }
         }
 
         private void picInput_MouseEnter(System.Object sender, System.EventArgs e)
