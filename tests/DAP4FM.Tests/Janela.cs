@@ -39,7 +39,7 @@ public sealed class Janela : IDisposable
 
     public object Chama(string metodo, params object[] argumentos)
     {
-        return typeof(Form1).GetMethod(metodo, Privado).Invoke(Form, argumentos);
+        return typeof(Form1).GetMethod(metodo, Privado | BindingFlags.Public).Invoke(Form, argumentos);
     }
 
     public static object Modulo(string nome)
