@@ -309,7 +309,22 @@ partial class EnviarPacote
     public void montaPacoteComboVU(byte a, byte b, byte c, byte d)
     {
         byte[] pacote = { COMBO_VU, a, b, c, d };
-        udpClient.Send(pacote, pacote.Length);
+        envia(pacote);
+    }
+
+    // Envia no udpClient. Se ninguem escuta no endereco, o UDP acusa o erro no envio seguinte e o
+    // datagrama se perde, como qualquer outro sem resposta.
+    private bool envia(byte[] pacote)
+    {
+        try
+        {
+            udpClient.Send(pacote, pacote.Length);
+            return true;
+        }
+        catch (SocketException)
+        {
+            return false;
+        }
     }
 
     // Escreve o pacote no equipamento e espera a resposta (pacoteChegou = 1) ou o fim do tempo do
@@ -321,7 +336,8 @@ partial class EnviarPacote
             return false;
         byte[] pacote = new byte[tam];
         Marshal.Copy((IntPtr)dados, pacote, 0, tam);
-        udpClient.Send(pacote, tam);
+        if (!envia(pacote))
+            return false;
         DAP4FM.Module1.es = true;
         pacoteChegou = 0;
         while (pacoteChegou == 0)

@@ -60,26 +60,40 @@ namespace DAP4FM
         /// <summary>
         /// Pede ao equipamento todos os registros; a resposta chega em FormUpdateTimer_Tick.
         /// </summary>
-        private unsafe void lePreset()
+        private void lePreset()
+        {
+            Module1.bFlagAtualizaPreset = enviaPedido(EnviarPacote.LE_PRESET);
+        }
+
+        /// <summary>
+        /// Pedido sem espera de resposta. Se ninguem escuta no endereco, o UDP acusa o erro no
+        /// envio seguinte: o pedido se perde, como qualquer datagrama sem resposta.
+        /// </summary>
+        private unsafe bool enviaPedido(uint comando)
         {
             byte* pacote = stackalloc byte[5];
-            montaPacote(pacote, EnviarPacote.LE_PRESET);
-            Module1.bFlagAtualizaPreset = SendPacketFast(pacote, 4, 0);
+            montaPacote(pacote, comando);
+            try
+            {
+                return SendPacketFast(pacote, 4, 0);
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
         /// Pede o nome da posicao de preset arquivosPresetEnvio, uma por tique, ate arquivosPresetEnvioFim.
         /// </summary>
-        private unsafe void timerEnvioPreset_Tick(object sender, EventArgs e)
+        private void timerEnvioPreset_Tick(object sender, EventArgs e)
         {
             if (Module1.arquivosPresetEnvio == 0)
             {
                 listaPresetFabrica.Items.Clear();
                 listaPresetUsuario.Items.Clear();
             }
-            byte* pacote = stackalloc byte[5];
-            montaPacote(pacote, (uint)(EnviarPacote.NOME_PRESET + (Module1.arquivosPresetEnvio << 8)));
-            SendPacketFast(pacote, 4, 0);
+            enviaPedido((uint)(EnviarPacote.NOME_PRESET + (Module1.arquivosPresetEnvio << 8)));
             Module1.arquivosPresetEnvio++;
             if (Module1.arquivosPresetEnvio >= Module1.arquivosPresetEnvioFim)
             {
@@ -107,7 +121,7 @@ namespace DAP4FM
             }
             catch (SocketException)
             {
-                // Nenhum equipamento responde nesse endereco: o pedido se perde, como no UDP.
+                // Ninguem escuta nesse endereco: o pedido se perde, como em enviaPedido.
             }
             while (envio.udpClientFinder.Available > 0)
             {

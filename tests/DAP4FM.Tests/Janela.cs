@@ -21,6 +21,12 @@ public sealed class Janela : IDisposable
     private static readonly Type modulo = typeof(Form1).Assembly.GetType("DAP4FM.Module1");
     public readonly Form1 Form;
 
+    static Janela()
+    {
+        // Um erro num evento ou temporizador faz o teste falhar, em vez de abrir um dialogo
+        Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+    }
+
     public Janela()
     {
         // Os sinalizadores do Module1 sao estaticos: cada janela comeca como o programa comeca.
@@ -144,7 +150,7 @@ public sealed class Janela : IDisposable
     {
         C<TextBox>("txtIPConnection").Text = "127.0.0.1";
         C<TextBox>("porta").Text = porta.ToString();
-        Clica("btnEthernetConnect");
+        C<Button>("btnEthernetConnect").PerformClick();
     }
 }
 
