@@ -714,7 +714,7 @@ namespace DAP4FM
 
         private PictureBox Etapa(Control pai, int tag)
         {
-            PictureBox etapa = Poe(pai, new PictureBox { SizeMode = PictureBoxSizeMode.StretchImage, Tag = tag }, 90, 34);
+            PictureBox etapa = Poe(pai, new PictureBox { SizeMode = PictureBoxSizeMode.StretchImage, Tag = tag }, 80, 34);
             etapa.MouseEnter += picInput_MouseEnter;
             etapa.MouseLeave += picInput_MouseLeave;
             etapa.MouseClick += picInput_MouseClick;
