@@ -155,6 +155,8 @@ partial class EnviarPacote
         // udpClient must be non-null here; calling this with no connection throws.
         udpClient.Close();
         ((IDisposable)udpClient).Dispose();
+        udpClient = null;
+        bConnectUDP = false;
 
         IDisposable endPoint = RemoteIpEndPoint as IDisposable;
         if (endPoint != null)
