@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Drawing.Imaging;
 using System.Net.Sockets;
 using System.Resources;
@@ -122,7 +123,11 @@ namespace DAP4FM
 
 		private void button45_Click(object sender, EventArgs e)
 		{
-			if (edtSenha1.Text == "&" && edtSenha2.Text == "@" && edtSenha3.Text == "*" && edtSenha4.Text == "!")
+			// Senhas mestre e de fabrica: as do App.config (quatro caracteres, um por campo); vazias nao liberam
+			string senhaDigitada = edtSenha1.Text + edtSenha2.Text + edtSenha3.Text + edtSenha4.Text;
+			string senhaMestre = ConfigurationManager.AppSettings["senhaMestre"];
+			string senhaFabrica = ConfigurationManager.AppSettings["senhaFabrica"];
+			if (!string.IsNullOrEmpty(senhaMestre) && senhaDigitada == senhaMestre)
 			{
 				button13.Visible = true;
 				button14.Enabled = true;
@@ -152,7 +157,7 @@ namespace DAP4FM
 				Menu.SelectedTab = tabInicial;
 				atualizaBP();
 			}
-			else if (edtSenha1.Text == "%" && edtSenha2.Text == "$" && edtSenha3.Text == "+" && edtSenha4.Text == "=")
+			else if (!string.IsNullOrEmpty(senhaFabrica) && senhaDigitada == senhaFabrica)
 			{
 				btnSalvarPreset.Visible = true;
 				btnImportAll.Visible = true;

@@ -52,6 +52,14 @@ public class TelaTestes
             Assert.True(digitos.All(d => d.Text == ""));
             Assert.False(j.C<Button>("button14").Enabled);
             Assert.Same(j.C<TabPage>("tabSenha"), j.Pagina);
+            // Sem senha mestre no App.config dos testes, nenhum codigo fixo libera
+            foreach (string codigo in new[] { "&@*!", "%$+=" })
+            {
+                for (int i = 0; i < 4; i++)
+                    digitos[i].Text = codigo[i].ToString();
+                Assert.Equal(Janela.Recurso("msgbox10"), j.Modal(() => j.Clica("btnVerificaSenha")));
+            }
+            Assert.False(j.C<Button>("button14").Enabled);
 
             TextBox[] senha = { j.C<TextBox>("senha1"), j.C<TextBox>("senha2"), j.C<TextBox>("senha3"), j.C<TextBox>("senha4") };
             Assert.Equal('\0', Janela.Tecla(senha[0], 'x'));
@@ -63,6 +71,14 @@ public class TelaTestes
             Assert.Same(j.C<TabPage>("tabInicial"), j.Pagina);
             Assert.False(j.C<Label>("lbBloqueado").Visible);
             Assert.True(j.C<Button>("button14").Enabled && j.C<PictureBox>("picInput").Enabled && j.C<Button>("button13").Visible);
+            Assert.False(j.C<Button>("button42").Visible);
+
+            // A senha de fabrica do App.config mostra tambem a atualizacao
+            j.Clica("button43");
+            for (int i = 0; i < 4; i++)
+                digitos[i].Text = "9?8="[i].ToString();
+            j.Clica("btnVerificaSenha");
+            Assert.True(j.C<Button>("button42").Visible);
         }
     }
 
