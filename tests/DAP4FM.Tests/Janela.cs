@@ -19,6 +19,7 @@ public sealed class Janela : IDisposable
 {
     private const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
     private static readonly Type modulo = typeof(Form1).Assembly.GetType("DAP4FM.Module1");
+    public static readonly MouseEventArgs Clique = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
     public readonly Form1 Form;
 
     static Janela()

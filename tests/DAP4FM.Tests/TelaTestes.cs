@@ -10,8 +10,6 @@ using Xunit;
 /// <summary>Os trabalhos da janela que nao precisam do processador.</summary>
 public class TelaTestes
 {
-    private static readonly MouseEventArgs clique = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
-
     [Fact]
     public void Inicio_TextosMedidoresEBloqueio()
     {
@@ -42,6 +40,7 @@ public class TelaTestes
             j.Clica("button43");
             Assert.Same(j.C<TabPage>("tabSenha"), j.Pagina);
             TextBox[] digitos = { j.C<TextBox>("edtSenha1"), j.C<TextBox>("edtSenha2"), j.C<TextBox>("edtSenha3"), j.C<TextBox>("edtSenha4") };
+            Action<string> digita = codigo => { for (int i = 0; i < 4; i++) digitos[i].Text = codigo[i].ToString(); };
             Assert.Equal('\0', Janela.Tecla(digitos[0], 'a'));
             Assert.Equal('5', Janela.Tecla(digitos[0], '5'));
             Assert.Same(digitos[1], j.Form.ActiveControl);
@@ -55,8 +54,7 @@ public class TelaTestes
             // Sem senha mestre no App.config dos testes, nenhum codigo fixo libera
             foreach (string codigo in new[] { "&@*!", "%$+=" })
             {
-                for (int i = 0; i < 4; i++)
-                    digitos[i].Text = codigo[i].ToString();
+                digita(codigo);
                 Assert.Equal(Janela.Recurso("msgbox10"), j.Modal(() => j.Clica("btnVerificaSenha")));
             }
             Assert.False(j.C<Button>("button14").Enabled);
@@ -75,8 +73,7 @@ public class TelaTestes
 
             // A senha de fabrica do App.config mostra tambem a atualizacao
             j.Clica("button43");
-            for (int i = 0; i < 4; i++)
-                digitos[i].Text = "9?8="[i].ToString();
+            digita("9?8=");
             j.Clica("btnVerificaSenha");
             Assert.True(j.C<Button>("button42").Visible);
         }
@@ -89,7 +86,7 @@ public class TelaTestes
         {
             j.Libera();
             PictureBox entrada = j.C<PictureBox>("picInput"), agc = j.C<PictureBox>("picAgc"), mult = j.C<PictureBox>("picMult");
-            Janela.Evento(agc, "OnMouseClick", clique);
+            Janela.Evento(agc, "OnMouseClick", Janela.Clique);
             Assert.Same(j.C<TabPage>("tabAgc"), j.Pagina);
             Assert.Same(j.C<Bitmap>("bitAgcClick"), agc.Image);
             Janela.Evento(mult, "OnMouseEnter", EventArgs.Empty);
@@ -99,7 +96,7 @@ public class TelaTestes
             Assert.Same(j.C<Bitmap>("bitAgcClick"), agc.Image);
 
             // Cada botao de navegacao, a partir da pagina em que esta
-            Janela.Evento(entrada, "OnMouseClick", clique);
+            Janela.Evento(entrada, "OnMouseClick", Janela.Clique);
             foreach (string passo in new[] { "button27 tabAgc", "button28 tabEqualizador", "button29 tabMultibanda",
                 "button30 tabLimiter", "button11 tabDualBandClipper", "button12 tabSaidaMonitor", "button18 tabDualBandClipper",
                 "button12 tabSaidaMonitor", "button32 tabSaidaTX", "button4 tabEqualizador", "button29 tabMultibanda",
@@ -110,7 +107,7 @@ public class TelaTestes
                 j.Clica(partes[0]);
                 Assert.True(j.C<TabPage>(partes[1]) == j.Pagina, passo);
             }
-            Janela.Evento(j.C<PictureBox>("picMpx"), "OnMouseClick", clique);
+            Janela.Evento(j.C<PictureBox>("picMpx"), "OnMouseClick", Janela.Clique);
             j.Clica("button19");
             Assert.Same(j.C<Bitmap>("bitDensityClick"), j.C<PictureBox>("picDensity").Image);
             j.Clica("button17");
@@ -122,7 +119,7 @@ public class TelaTestes
             PictureBox principal = j.C<PictureBox>("pictureBox2");
             Janela.Evento(principal, "OnMouseEnter", EventArgs.Empty);
             Assert.Same(j.C<Bitmap>("bitPrincipalAgcOn"), principal.Image);
-            Janela.Evento(principal, "OnMouseDown", clique);
+            Janela.Evento(principal, "OnMouseDown", Janela.Clique);
             Assert.Same(j.C<Bitmap>("bitPrincipalAgcClick"), principal.Image);
             Janela.Evento(principal, "OnMouseLeave", EventArgs.Empty);
             Assert.Same(j.C<Bitmap>("bitPrincipalAgc"), principal.Image);
@@ -132,7 +129,7 @@ public class TelaTestes
 
             // Uma etapa em bypass mostra a figura e o aviso de bypass
             j.C<RadioButton>("rbAgcBPON").Checked = true;
-            Janela.Evento(agc, "OnMouseClick", clique);
+            Janela.Evento(agc, "OnMouseClick", Janela.Clique);
             Janela.Evento(agc, "OnMouseLeave", EventArgs.Empty);
             Assert.Same(j.C<Bitmap>("bitAgcPisca"), agc.Image);
             Assert.True(j.C<Label>("msgAgc").Visible);
@@ -145,7 +142,7 @@ public class TelaTestes
             }
 
             ToolTip dica = j.C<ToolTip>("toolTipGlobal");
-            Janela.Evento(agc, "OnMouseClick", clique);
+            Janela.Evento(agc, "OnMouseClick", Janela.Clique);
             dica.Show("?", j.C<Control>("tbInputGainLow"));
             j.Processa(50);
             Assert.Equal(Janela.Recurso("ToolTip_Label_tabAGC"), dica.ToolTipTitle);
@@ -158,7 +155,7 @@ public class TelaTestes
         using (Janela j = new Janela())
         {
             j.Libera();
-            Janela.Evento(j.C<PictureBox>("picAgc"), "OnMouseClick", clique);
+            Janela.Evento(j.C<PictureBox>("picAgc"), "OnMouseClick", Janela.Clique);
             Label rotulo = j.C<Label>("lbInformacoes");
             Func<string, int, string> mostra = (nome, valor) =>
             {
@@ -178,7 +175,7 @@ public class TelaTestes
             j.Clica("button22");
             Assert.Equal("25.0 %", mostra("tbContrasteDisplay", 25));
             j.Clica("btnBack");
-            Janela.Evento(j.C<PictureBox>("picOut"), "OnMouseClick", clique);
+            Janela.Evento(j.C<PictureBox>("picOut"), "OnMouseClick", Janela.Clique);
             Assert.Equal("-2.5 dB", mostra("tbLVolume", 25));
             Assert.Equal("-2.5 dB", mostra("tbLVolume", -25));
         }
@@ -250,7 +247,7 @@ public class TelaTestes
             Assert.Equal("A9-", j.C<TextBox>("edtSerialConfig").Text);
             Assert.Equal("DAP4FM", j.C<TextBox>("edtModeloConfig").Text);
 
-            Janela.Evento(j.C<PictureBox>("picInput"), "OnMouseClick", clique);
+            Janela.Evento(j.C<PictureBox>("picInput"), "OnMouseClick", Janela.Clique);
             j.C<MACTrackBar>("tbLTrim").Value = 7;
             j.Clica("button41");
             Assert.Equal(0, j.C<MACTrackBar>("tbLTrim").Value);
