@@ -5,8 +5,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace MACTrackBarLib { }
-
 namespace EConTech.Windows.MACUI
 {
     public delegate void ValueChangedHandler(object sender, decimal value);

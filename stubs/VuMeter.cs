@@ -5,8 +5,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace VU_Meter { }
-
 namespace VU_MeterLibrary
 {
     public class VuMeter : Control

@@ -8,8 +8,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Xml.Serialization;
-using MACTrackBarLib;
-using VU_Meter;
+using EConTech.Windows.MACUI;
+using VU_MeterLibrary;
 
 namespace DAP4FM
 {

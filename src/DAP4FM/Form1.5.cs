@@ -8,7 +8,7 @@ using System.Drawing.Drawing2D;
 //custom
 using System.Security.Cryptography;
 using DAP4FM;
-using MACTrackBarLib;
+using EConTech.Windows.MACUI;
 using System.Resources;
 
 namespace DAP4FM
