@@ -104,15 +104,13 @@ namespace DAP4FM
         /// </summary>
         private void Information_Update(object sender)
         {
-            EConTech.Windows.MACUI.MACTrackBar bar = null;
-            bar = (EConTech.Windows.MACUI.MACTrackBar)sender;
+            EConTech.Windows.MACUI.MACTrackBar bar = (EConTech.Windows.MACUI.MACTrackBar)sender;
             // Raw value written first so the plain-suffix cases (0, 3, 5) only append a unit; the
             // scaled cases overwrite it.
             this.lbInformacoes.Text = Convert.ToString(bar.Value);
             // The Tag string picks the display unit and scaling. It must parse as a 16-bit integer
-            // or Convert throws. Values outside 0–0x13 leave the raw number with no unit.
-            int num = Convert.ToInt16(bar.Tag.ToString());
-            switch (num)
+            // or Convert throws. Values outside 0–19 leave the raw number with no unit.
+            switch (Convert.ToInt16(bar.Tag.ToString()))
             {
                 case 0:
                     {
@@ -121,16 +119,14 @@ namespace DAP4FM
                     }
                 case 1:
                     {
-                        double num2 = ((float)bar.Value) / 10.0;
                         // InvariantCulture keeps the decimal point as "." whatever the user's
                         // regional settings.
-                        this.lbInformacoes.Text = num2.ToString("F1", CultureInfo.InvariantCulture) + " s";
+                        this.lbInformacoes.Text = (bar.Value / 10.0).ToString("F1", CultureInfo.InvariantCulture) + " s";
                         return;
                     }
                 case 2:
                     {
-                        double num3 = ((float)bar.Value) / 10.0;
-                        this.lbInformacoes.Text = num3.ToString("F1", CultureInfo.InvariantCulture) + " %";
+                        this.lbInformacoes.Text = (bar.Value / 10.0).ToString("F1", CultureInfo.InvariantCulture) + " %";
                         return;
                     }
                 case 3:
@@ -142,8 +138,7 @@ namespace DAP4FM
                     {
                         // Raw value in milliseconds shown in seconds to one decimal, so raw 1250
                         // reads "1.3 s" after rounding.
-                        double num4 = ((float)bar.Value) / 1000.0;
-                        this.lbInformacoes.Text = num4.ToString("F1", CultureInfo.InvariantCulture) + " s";
+                        this.lbInformacoes.Text = (bar.Value / 1000.0).ToString("F1", CultureInfo.InvariantCulture) + " s";
                         return;
                     }
                 case 5:
@@ -154,57 +149,49 @@ namespace DAP4FM
                 case 6:
                     {
                         // Offset of 3 dB: raw 0 reads 3.0 dB and raw 9 reads 12.0 dB.
-                        float num5 = ((float)bar.Value) + 3;
-                        this.lbInformacoes.Text = num5.ToString("F1", CultureInfo.InvariantCulture) + " dB";
+                        this.lbInformacoes.Text = (bar.Value + 3).ToString("F1", CultureInfo.InvariantCulture) + " dB";
                         return;
                     }
                 case 7:
                     {
                         if (bar.Value <= 0)
                         {
-                            double num6 = ((float)bar.Value) / 10.0;
-                            this.lbInformacoes.Text = num6.ToString("F1", CultureInfo.InvariantCulture) + " dB";
+                            this.lbInformacoes.Text = (bar.Value / 10.0).ToString("F1", CultureInfo.InvariantCulture) + " dB";
                             return;
                         }
                         else
                         {
                             // Positive raw values are shown negated, so both sides of zero read as
                             // attenuation: raw 25 shows -2.5 dB, and raw -25 also shows -2.5 dB.
-                            double num7 = ((float)bar.Value) / -10.0;
-                            this.lbInformacoes.Text = num7.ToString("F1", CultureInfo.InvariantCulture) + " dB";
+                            this.lbInformacoes.Text = (bar.Value / -10.0).ToString("F1", CultureInfo.InvariantCulture) + " dB";
                             return;
                         }
                     }
                 case 8:
                     {
                         // Tenths of a dB on an 11 dBu base: raw -15 reads 9.5 dBu.
-                        double num8 = (((float)bar.Value) / 10.0) + 11;
-                        this.lbInformacoes.Text = num8.ToString("F1", CultureInfo.InvariantCulture) + " dBu";
+                        this.lbInformacoes.Text = (bar.Value / 10.0 + 11).ToString("F1", CultureInfo.InvariantCulture) + " dBu";
                         return;
                     }
                 case 9:
                     {
-                        double num9 = ((float)bar.Value) / 10.0;
-                        this.lbInformacoes.Text = num9.ToString("F1", CultureInfo.InvariantCulture) + " dBFS";
+                        this.lbInformacoes.Text = (bar.Value / 10.0).ToString("F1", CultureInfo.InvariantCulture) + " dBFS";
                         return;
                     }
                 case 10:
                     {
-                        int num10 = bar.Value;
-                        this.lbInformacoes.Text = num10.ToString("D") + " dB";
+                        this.lbInformacoes.Text = bar.Value.ToString("D") + " dB";
                         return;
                     }
                 case 11:
                     {
-                        double num11 = ((float)bar.Value) / 10.0;
-                        this.lbInformacoes.Text = num11.ToString("F1", CultureInfo.InvariantCulture) + " dBFS";
+                        this.lbInformacoes.Text = (bar.Value / 10.0).ToString("F1", CultureInfo.InvariantCulture) + " dBFS";
                         return;
                     }
                 case 12:
                     {
                         // Half-dB steps: raw 7 reads 3.5 dB.
-                        double num12 = ((float)bar.Value) / 2.0;
-                        this.lbInformacoes.Text = num12.ToString("F1", CultureInfo.InvariantCulture) + " dB";
+                        this.lbInformacoes.Text = (bar.Value / 2.0).ToString("F1", CultureInfo.InvariantCulture) + " dB";
                         return;
                     }
                 case 13:
@@ -212,33 +199,29 @@ namespace DAP4FM
                         // Value as a percentage of the bar's travel; with Minimum -10, Maximum 10
                         // and Value 0 this shows 50.0 %. Divides by zero if Maximum equals
                         // Minimum.
-                        double num13 = (((double)bar.Value - (double)bar.Minimum) * 100) / ((double)(bar.Maximum - bar.Minimum));
-                        this.lbInformacoes.Text = num13.ToString("F1", CultureInfo.InvariantCulture) + " %";
+                        this.lbInformacoes.Text = ((bar.Value - bar.Minimum) * 100.0 / (bar.Maximum - bar.Minimum)).ToString("F1", CultureInfo.InvariantCulture) + " %";
                         return;
                     }
                 case 14:
                     {
-                        float num14 = bar.Value;
-                        this.lbInformacoes.Text = num14.ToString("F1", CultureInfo.InvariantCulture) + " %";
+                        this.lbInformacoes.Text = bar.Value.ToString("F1", CultureInfo.InvariantCulture) + " %";
                         return;
                     }
                 case 15:
                     {
                         // Half-dB steps from a 6 dB base: raw 4 reads 8.0 dB.
-                        float num15 = (((float)bar.Value) / 2) + 6;
-                        this.lbInformacoes.Text = num15.ToString("F1", CultureInfo.InvariantCulture) + " dB";
+                        this.lbInformacoes.Text = (bar.Value / 2.0 + 6).ToString("F1", CultureInfo.InvariantCulture) + " dB";
                         return;
                     }
-                case 0x10:
+                case 16:
                     {
                         // Reversed scale: the displayed time falls as the bar moves right. With
                         // Minimum 1, Maximum 50 and Value 1 this shows 5.0 s, and at Value 50 it
                         // shows 0.1 s. The sum is integer arithmetic before the division by 10.0.
-                        double num16 = ((bar.Maximum + bar.Minimum) - bar.Value) / 10.0;
-                        this.lbInformacoes.Text = num16.ToString("F1", CultureInfo.InvariantCulture) + " s";
+                        this.lbInformacoes.Text = ((bar.Maximum + bar.Minimum - bar.Value) / 10.0).ToString("F1", CultureInfo.InvariantCulture) + " s";
                         return;
                     }
-                case 0x11:
+                case 17:
                     {
                         // The bottom of the range is reserved as an off position; every other
                         // value is shown negated in whole dB, so raw 12 reads "-12 dB".
@@ -254,19 +237,17 @@ namespace DAP4FM
                             return;
                         }
                     }
-                case 0x12:
+                case 18:
                     {
                         // Scales the position to a 0–75 range: with Maximum 150 and Value 60 this
                         // shows 30.0 us. It assumes Minimum is 0 and Maximum is not 0.
-                        double num17 = ((double)bar.Value / (double)bar.Maximum) * 75.0;
-                        this.lbInformacoes.Text = num17.ToString("F1", CultureInfo.InvariantCulture) + " us";
+                        this.lbInformacoes.Text = ((double)bar.Value / bar.Maximum * 75.0).ToString("F1", CultureInfo.InvariantCulture) + " us";
                         return;
                     }
-                case 0x13:
+                case 19:
                     {
                         // Tenths of a dB on a 17 dBu base: raw 30 reads 20.0 dBu.
-                        double num18 = (((float)bar.Value) / 10.0) + 17;
-                        this.lbInformacoes.Text = num18.ToString("F1", CultureInfo.InvariantCulture) + " dBu";
+                        this.lbInformacoes.Text = (bar.Value / 10.0 + 17).ToString("F1", CultureInfo.InvariantCulture) + " dBu";
                         return;
                     }
             }
@@ -274,17 +255,13 @@ namespace DAP4FM
 
         private void Information_MouseMove(object sender, MouseEventArgs e)
         {
-            EConTech.Windows.MACUI.MACTrackBar bar = null;
             // Brought to the front so the label draws above neighbouring sliders while hovering.
             this.lbInformacoes.BringToFront();
             this.lbInformacoes.Visible = true;
-            bar = (EConTech.Windows.MACUI.MACTrackBar)sender;
-            Point location = bar.Location;
-            Point point2 = bar.Location;
-            // Label placed relative to the cursor inside the slider: 0x2c (44) px to the left and
-            // 10 px below. It assumes the slider and the label share a parent.
-            Point point = new Point((point2.X + e.X) - 0x2c, (location.Y + e.Y) + 10);
-            this.lbInformacoes.Location = point;
+            EConTech.Windows.MACUI.MACTrackBar bar = (EConTech.Windows.MACUI.MACTrackBar)sender;
+            // Label placed relative to the cursor inside the slider: 44 px to the left and 10 px
+            // below. It assumes the slider and the label share a parent.
+            this.lbInformacoes.Location = new Point(bar.Location.X + e.X - 44, bar.Location.Y + e.Y + 10);
             this.Information_Update(sender);
         }
 
@@ -353,10 +330,9 @@ namespace DAP4FM
 
         private void chkDHCP_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = true;
             // With automatic addressing, the static IP, mask, gateway and DNS octet fields are
             // disabled. Their contents are kept, so unticking brings back the earlier values.
-            if (this.chkDHCP.Checked == flag)
+            if (this.chkDHCP.Checked)
             {
                 this.ipc1.Enabled = false;
                 this.ipc2.Enabled = false;
@@ -410,12 +386,11 @@ namespace DAP4FM
             time_out = true;
         }
 
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Components are released only on an explicit dispose. The finally makes sure the base
             // dispose still runs if releasing throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -54,9 +54,7 @@ namespace HIDPnPDemo
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
-		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] 
-			bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			// Managed components are released only when disposing explicitly, and the finally
 			// makes sure the base form is always disposed even if that release throws.

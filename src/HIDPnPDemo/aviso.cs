@@ -79,9 +79,7 @@ namespace HIDPnPDemo
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
-		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] 
-			bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			// Only a disposing call may touch other managed objects; the finally makes sure the
 			// base control is disposed even if releasing components throws.
