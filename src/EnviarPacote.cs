@@ -100,7 +100,7 @@ partial class EnviarPacote
     {
         chegouDataHora = false;
         envioBlocked = false;
-        bModoTransmissao = 0;
+        bModoTransmissao = USB;
         // 255 is the starting value of the preset download counter.
         uContadorProgramacao = 255;
         Closing = false;
@@ -121,19 +121,18 @@ partial class EnviarPacote
         // harmless.
         if (udpClient != null)
         {            
-            Byte[] iTrasmitir = new Byte[20];
+            Byte[] iTransmitir = new Byte[20];
             // Only the first 8 bytes of the 20-byte array go out: a fixed three-byte header
             // followed by five zeros.
-            iTrasmitir[0] = 0xCD;
-            iTrasmitir[1] = 0xAB;
-            iTrasmitir[2] = 0x66;
-            iTrasmitir[3] = 0;
-            iTrasmitir[4] = 0;
-            iTrasmitir[5] = 0;
-            iTrasmitir[6] = 0;
-            iTrasmitir[7] = 0;
-            udpClient.Send(iTrasmitir, 8);
-            iTrasmitir = null;
+            iTransmitir[0] = 0xCD;
+            iTransmitir[1] = 0xAB;
+            iTransmitir[2] = STATUS_VU;
+            iTransmitir[3] = 0;
+            iTransmitir[4] = 0;
+            iTransmitir[5] = 0;
+            iTransmitir[6] = 0;
+            iTransmitir[7] = 0;
+            udpClient.Send(iTransmitir, 8);
         }
 
     }
@@ -154,7 +153,7 @@ partial class EnviarPacote
 
         // udpClient must be non-null here; calling this with no connection throws.
         udpClient.Close();
-        ((IDisposable)udpClient).Dispose();
+        udpClient.Dispose();
         udpClient = null;
         bConnectUDP = false;
 
@@ -253,14 +252,7 @@ partial class EnviarPacote
     // funcao que indica se esta enviando algo de vu meter
     public bool PodePedirVU()
     {
-        bool bReturn = false;
-
-        if (iStartVu != 0)
-            bReturn = true;
-        else
-            bReturn = false;
-
-        return bReturn;
+        return iStartVu != 0;
     }
 
     // funcao que indica o tamanho do buffer livre
@@ -293,8 +285,7 @@ partial class EnviarPacote
     {
         // Occupied slots are the complement of the free count, so with Output 10 and Input 50 this
         // gives 300 - 260 = 40.
-        int i = UDPUSBFIFOSIZE - BufferVuLivre();
-        return i;
+        return UDPUSBFIFOSIZE - BufferVuLivre();
     }
 
     // Envia o pedido do finder para o endereco e a porta do App.config; as respostas chegam no

@@ -69,22 +69,17 @@ namespace DAP4FM
         private System.ComponentModel.IContainer components = null;
 
         private void ReleaseComponents() {
-            bool programUnload = true;
-
-            if (Module1.closeFlag == programUnload)
+            if (Module1.closeFlag)
             {
-                unsafe
+                try
                 {
-                    try
-                    {
-                        Module1.CloseHandle(Module1.ov);
-                    }
-                    catch (System.Exception ex)
-                    {
-                        System.Console.WriteLine(
-                              "{0} Exception CloseHandle. ");
-                        System.Console.WriteLine(ex.ToString());
-                    }
+                    Module1.CloseHandle(Module1.ov);
+                }
+                catch (System.Exception ex)
+                {
+                    System.Console.WriteLine(
+                          "{0} Exception CloseHandle. ");
+                    System.Console.WriteLine(ex.ToString());
                 }
             }
 

@@ -12,7 +12,7 @@ namespace DAP4FM
         /// </summary>
         protected void limpaVULed()
         {
-            // prciessador de audio LEDS ==============================================
+            // processador de audio LEDS ==============================================
 
             imgLim1.Level = 0;
             // Every indicator starts off, so no stale state shows before the first status read.
@@ -119,7 +119,7 @@ namespace DAP4FM
         /// <summary>
         /// Atualiza os Leds da tela - Processador de Audio
         /// </summary>
-        protected unsafe void atualizaLeds()
+        protected void atualizaLeds()
         {
             Byte temp;
 
@@ -185,15 +185,14 @@ namespace DAP4FM
         /// <param name="shifts"></param>
         /// <param name="correcao"></param>
         /// <param name="vu"></param>
-        /// <param name="Vu"></param>
-        protected void calculaSetaValorVU(byte shifts, byte correcao, VU_MeterLibrary.VuMeter vu, int Vu)
+        /// <param name="palavra"></param>
+        protected void calculaSetaValorVU(byte shifts, byte correcao, VU_MeterLibrary.VuMeter vu, int palavra)
         {
             // Shifting and then casting to sbyte keeps only the low 8 bits of the shifted value,
             // so shifts of 0, 8, 16 or 24 pick one byte of the 32-bit status word and read it as
-            // signed, -128 to 127. For example, Vu = 0x12345678 with shifts 16 gives 0x1234, which
-            // is cut down to 0x34 = 52. A byte of 0xF0 gives -16.
-            sbyte temp = 0;
-            temp = (sbyte)(Vu >> shifts);
+            // signed, -128 to 127. For example, palavra = 0x12345678 with shifts 16 gives 0x1234,
+            // which is cut down to 0x34 = 52. A byte of 0xF0 gives -16.
+            sbyte temp = (sbyte)(palavra >> shifts);
             // The correction is cast to sbyte, so values above 127 act as negative, and the sum
             // wraps without an exception in the default unchecked context. For example, 120 + 10
             // gives -126.
@@ -207,13 +206,12 @@ namespace DAP4FM
         /// <param name="shifts"></param>
         /// <param name="correcao"></param>
         /// <param name="vu"></param>
-        /// <param name="Vu"></param>
-        protected void calculaSetaValorVUPico(byte shifts, byte correcao, VU_MeterLibrary.VuMeter vu, int Vu)
+        /// <param name="palavra"></param>
+        protected void calculaSetaValorVUPico(byte shifts, byte correcao, VU_MeterLibrary.VuMeter vu, int palavra)
         {
             // Same byte selection as calculaSetaValorVU, but the result goes to the peak marker
             // instead of the bar.
-            sbyte temp = 0;
-            temp = (sbyte)(Vu >> shifts);
+            sbyte temp = (sbyte)(palavra >> shifts);
             temp += (sbyte)correcao;
             vu.PosPeakLevel = temp;
         }
@@ -221,11 +219,8 @@ namespace DAP4FM
         /// <summary>
         /// Atualiza os VUs do DAP4 iPA Control.
         /// </summary>
-        public unsafe void atualizaVU(uint bloco)
+        public void atualizaVU(uint bloco)
         {
-            // Holds true, so the test below is just whether the analog input is checked.
-            bool isAvaliable = true;
-
             // Atualiza os Leds
             atualizaLeds();
 
@@ -234,7 +229,7 @@ namespace DAP4FM
             calculaSetaValorVU(24, 0, vuMeter3, Marshal.ReadInt32(envio.uValorArm, 4 * 0));
 
             // Detecta qual a entrada atual e prenche os medidores correspondentes
-            if (rbEntradaAnalogica.Checked == isAvaliable)
+            if (rbEntradaAnalogica.Checked)
             {
                 // entrada analogica
                 calculaSetaValorVU(16, 0, vuMeter19, Marshal.ReadInt32(envio.uValorArm, 4 * 0));

@@ -19,28 +19,26 @@ namespace DAP4FM
         /// counter wraps to 255 and the loop reads far past the packet. Example: bytes 0x00, 0x12,
         /// 0x05 with bTam 3 give 0x00^0x12^0x05 = 0x17.
         /// </summary>
-        unsafe private byte check(byte * /* byte */ in_buffer, byte bTam)
+        unsafe private byte check(byte* in_buffer, byte bTam)
         {
-            byte /* byte */ xorDatas;
-            byte /* byte */ nPos = 0;
+            byte xorDatas = in_buffer[0];
 
-            xorDatas = in_buffer[0];
             // The counter is decremented once for each byte already folded in, so the loop below
             // runs exactly bTam - 2 times.
             bTam -= 1;
-            byte /* byte */ tmpData = in_buffer[1];
-            xorDatas = (byte)((uint)xorDatas ^ (uint)tmpData);
+            byte tmpData = in_buffer[1];
+            xorDatas = (byte)(xorDatas ^ tmpData);
             bTam -= 1;
-            nPos = 1;
+            byte nPos = 1;
 
             // nPos is incremented before each read, so the loop covers indices 2 to bTam-1.
             while (bTam != 0)
             {
                 nPos++;
                 tmpData = in_buffer[nPos];
-                xorDatas = (byte)((uint)xorDatas ^ (uint)tmpData);
+                xorDatas = (byte)(xorDatas ^ tmpData);
                 bTam -= 1;
-            };
+            }
 
             return xorDatas;
         }
@@ -50,17 +48,16 @@ namespace DAP4FM
         /// each 32-bit value are kept, and soc must hold at least 2 * iTam bytes. Example:
         /// 0x00001234 becomes soc[0] = 0x34 and soc[1] = 0x12.
         /// </summary>
-        unsafe private void convertArrayToInt(byte[] /* byte */ soc, UInt32* /* uint */ byt, int /* int */ iTam)
+        unsafe private void convertArrayToInt(byte[] soc, UInt32* byt, int iTam)
         {
-            int /* int */ i;		//indice para buffers
+            int i;		//indice para buffers
 
             for (i = 0; i < iTam; ++i)
             {
-                // The value is read through an int pointer, so the sign does not matter here. The
-                // casts to byte keep bits 0-7 here and bits 8-15 on the next line.
-                soc[(int)(i * 2)] = (byte)(*(int*)(byt + i));
-                soc[(int)(i * 2 + 1)] = (byte)(*(int*)(byt + i) >> 8);
-            };
+                // The casts to byte keep bits 0-7 here and bits 8-15 on the next line.
+                soc[i * 2] = (byte)byt[i];
+                soc[i * 2 + 1] = (byte)(byt[i] >> 8);
+            }
         }
 
         /// <summary>
@@ -69,16 +66,15 @@ namespace DAP4FM
         /// all. In any other mode the lead byte is dropped, so the packet is four bytes.
         /// bufTransmissao must have room for the longer layout.
         /// </summary>
-        unsafe private void montaPacote(byte* /* byte */ bufTransmissao, uint /* UInt32 */ iComando)
+        unsafe private void montaPacote(byte* bufTransmissao, uint iComando)
         {
-            byte /* byte */ bDados = (byte)iComando;
+            byte bDados = (byte)iComando;
 
-            if (envio.GetTransmissao() == 0)
+            if (envio.GetTransmissao() == EnviarPacote.USB)
             {
                 bufTransmissao[0] = 0;
                 bufTransmissao[1] = bDados;//comando(bits 0 a 7)
                 iComando >>= 8;
-                bDados = (byte)iComando;
                 bufTransmissao[2] = (byte)iComando;//sFlag1
                 // In mode 0 the checksum covers the lead byte too, which is 0 and therefore leaves
                 // the XOR unchanged. Example: command 0x0312 gives 00 12 03 11 00.
@@ -89,7 +85,6 @@ namespace DAP4FM
             {
                 bufTransmissao[0] = bDados;//comando(bits 0 a 7)
                 iComando >>= 8;
-                bDados = (byte)iComando;
                 bufTransmissao[1] = (byte)iComando;//sFlag1
                 // In this layout the checksum covers only the command byte and sFlag1. This is the
                 // smallest length check() handles correctly.
@@ -104,18 +99,17 @@ namespace DAP4FM
         /// it adds no checksum and no terminator. The packet is 10 bytes in mode 0 and 9 bytes
         /// otherwise.
         /// </summary>
-        unsafe private void montaPacoteDataHora(byte* /* byte */ bufTransmissao, uint /* UInt32 */ iComando, byte seg, byte min, byte hora, byte dia, byte diasem, byte mes, byte ano)
+        unsafe private void montaPacoteDataHora(byte* bufTransmissao, uint iComando, byte seg, byte min, byte hora, byte dia, byte diasem, byte mes, byte ano)
         {
-            byte /* byte */ bDados = (byte)iComando;
+            byte bDados = (byte)iComando;
             // Clears bit 15 of the command before the split, so sFlag1 in the second byte never
             // has its top bit set.
             iComando &= 0x7FFF;
-            if (envio.GetTransmissao() == 0)
+            if (envio.GetTransmissao() == EnviarPacote.USB)
             {
                 bufTransmissao[0] = 0;
                 bufTransmissao[1] = bDados;//comando(bits 0 a 7)
                 iComando >>= 8;
-                bDados = (byte)iComando;
                 bufTransmissao[2] = (byte)iComando;//sFlag1
                 bufTransmissao[3] = seg;
                 bufTransmissao[4] = min;
@@ -129,7 +123,6 @@ namespace DAP4FM
             {
                 bufTransmissao[0] = bDados;//comando(bits 0 a 7)
                 iComando >>= 8;
-                bDados = (byte)iComando;
                 bufTransmissao[1] = (byte)iComando;//sFlag1
                 bufTransmissao[2] = seg;
                 bufTransmissao[3] = min;
@@ -152,14 +145,13 @@ namespace DAP4FM
 
         /// <summary>
         /// Fires once per second. It sets pacoteChegou to 2 only when Module1.es is true and the
-        /// transmission mode is 1; otherwise it does nothing.
+        /// transmission mode is ETH; otherwise it does nothing.
         /// </summary>
         private void timerAlive_Tick(System.Object sender, EventArgs e)//1 seg
         {
-            bool es = true;
-            if (Module1.es == es)
+            if (Module1.es)
             {
-                if (envio.GetTransmissao() == 1)
+                if (envio.GetTransmissao() == EnviarPacote.ETH)
                 {
                     envio.pacoteChegou = 2;
                 }
@@ -174,16 +166,11 @@ namespace DAP4FM
         private void btnMainEntradas_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
             Bitmap bitmapImage = null;
-            PictureBox picImagem = null;
-
-            bitmapImage = null;
-
-            picImagem = (PictureBox)sender;
+            PictureBox picImagem = (PictureBox)sender;
             // The Tag selects the stage: 0 to 7 map to inputs, AGC, equalizer, multiband, limiter,
             // clipper, output and MPX. Any other Tag leaves bitmapImage null, so the PictureBox is
             // cleared. A Tag that is not a number throws.
-            int num = Convert.ToInt16(picImagem.Tag.ToString());
-            switch (num)
+            switch (Convert.ToInt16(picImagem.Tag.ToString()))
             {
                 case 0:
                     bitmapImage = bitPrincipalInputsClick;
@@ -217,15 +204,10 @@ namespace DAP4FM
         private void btnMainEntradas_MouseEnter(System.Object sender, System.EventArgs e)
         {
             Bitmap bitmapImage = null;
-            PictureBox picImagem = null;
-
-            bitmapImage = null;
-
-            picImagem = (PictureBox)sender;
+            PictureBox picImagem = (PictureBox)sender;
             // Uses the same 0-7 Tag mapping as the MouseDown handler. Here the hover images are
             // chosen.
-            int num = Convert.ToInt16(picImagem.Tag.ToString());
-            switch (num)
+            switch (Convert.ToInt16(picImagem.Tag.ToString()))
             {
                 case 0:
                     bitmapImage = bitPrincipalInputsOn;
@@ -259,14 +241,9 @@ namespace DAP4FM
         private void btnMainEntradas_MouseLeave(System.Object sender, System.EventArgs e)
         {
             Bitmap bitmapImage = null;
-            PictureBox picImagem = null;
-
-            bitmapImage = null;
-
-            picImagem = (PictureBox)sender;
+            PictureBox picImagem = (PictureBox)sender;
             // Uses the same 0-7 Tag mapping. Here the idle images are restored.
-            int num = Convert.ToInt16(picImagem.Tag.ToString());
-            switch (num)
+            switch (Convert.ToInt16(picImagem.Tag.ToString()))
             {
                 case 0:
                     bitmapImage = bitPrincipalInput;
@@ -302,13 +279,13 @@ namespace DAP4FM
         /// in src. If src contains no 0 byte, the loop runs past the end and throws
         /// IndexOutOfRangeException.
         /// </summary>
-        private int retornaTamanho(byte[] /* byte */ src)
+        private int retornaTamanho(byte[] src)
         {
-            int /* int */ i = 0;
+            int i = 0;
             while (src[i] != 0)
             {
                 i += 1;
-            };
+            }
             return i;
         }
 
@@ -317,34 +294,31 @@ namespace DAP4FM
         /// is truncated to its low byte. dst needs room for its existing length plus src.Length
         /// plus 1.
         /// </summary>
-        private void transfereBytes(byte[] /* byte */ dst, string src)
+        private void transfereBytes(byte[] dst, string src)
         {
-            int /* int */ i;
-            int /* int */ iPonto;
-            iPonto = retornaTamanho(dst);
+            int i;
+            int iPonto = retornaTamanho(dst);
             for (i = 0; i < src.Length; i++)
             {
-                dst[i + iPonto] = (byte)src.ToCharArray()[i];
+                dst[i + iPonto] = (byte)src[i];
             }
             // The 0x24 marker replaces the 0 terminator, so the next retornaTamanho call on dst no
             // longer stops at this point. It runs on to the next 0 byte after the marker.
             dst[i + iPonto] = 0x24;//caractereEletrica- termino e apagar para funcao char
         }
 
-        private void pulaAba(byte[] /* byte */ dst)
+        private void pulaAba(byte[] dst)
         {
-            int /* int */ iPonto;
-            iPonto = retornaTamanho(dst);
+            int iPonto = retornaTamanho(dst);
             // Appends CR LF at the current end of dst. The zero found here is overwritten, so dst
             // must still have a 0 byte after this point for the next append.
             dst[iPonto] = 13;
             dst[iPonto + 1] = 10;
         }
 
-        private void fimArquivo(byte[] /* byte */ dst)
+        private void fimArquivo(byte[] dst)
         {
-            int /* int */ iPonto;
-            iPonto = retornaTamanho(dst);
+            int iPonto = retornaTamanho(dst);
             dst[iPonto] = 0x24;//caractereEletrica- termino e apagar para funcao char
         }
 
@@ -355,9 +329,8 @@ namespace DAP4FM
         /// </summary>
         private void clearTabs()
         {
-            bool disponivel = true;
             //Limiter mute
-            if (cbLimiter1Mute.Checked == disponivel || cbLimiter2Mute.Checked == disponivel || cbLimiter3Mute.Checked == disponivel || cbLimiter4Mute.Checked == disponivel)
+            if (cbLimiter1Mute.Checked || cbLimiter2Mute.Checked || cbLimiter3Mute.Checked || cbLimiter4Mute.Checked)
             {
                 msgLimiterMute.Visible = true;
             }
@@ -365,7 +338,7 @@ namespace DAP4FM
             {
                 msgLimiterMute.Visible = false;
             }
-            if (rbBPProcessadorOFF.Checked == disponivel)
+            if (rbBPProcessadorOFF.Checked)
             {
                 picOut.Image = bitOutputNormal;
             }
@@ -373,7 +346,7 @@ namespace DAP4FM
             {
                 picOut.Image = bitOutputPisca;
             }
-            if (rbAgcBPOFF.Checked == disponivel)
+            if (rbAgcBPOFF.Checked)
             {
                 picAgc.Image = bitAgcNormal;
             }
@@ -381,7 +354,7 @@ namespace DAP4FM
             {
                 picAgc.Image = bitAgcPisca;
             }
-            if (rbMultBPOFF.Checked == disponivel)
+            if (rbMultBPOFF.Checked)
             {
                 picMult.Image = bitMultNormal;
             }
@@ -389,7 +362,7 @@ namespace DAP4FM
             {
                 picMult.Image = bitMultPisca;
             }
-            if (rbLimBPOFF.Checked == disponivel)
+            if (rbLimBPOFF.Checked)
             {
                 picLimiter.Image = bitLimiterNormal;
             }
@@ -408,11 +381,8 @@ namespace DAP4FM
         /// </summary>
         private void btnMainEntradas_Click(System.Object sender, System.EventArgs e)
         {
-            int /* byte */ bOutRef;
-            PictureBox picImagem = null;
-            picImagem = (PictureBox)sender;
-            bOutRef = Convert.ToInt16(picImagem.Tag.ToString());
-            bOutRef = bOutRef & 0x7F;
+            PictureBox picImagem = (PictureBox)sender;
+            int bOutRef = Convert.ToInt16(picImagem.Tag.ToString()) & 0x7F;
             clearTabs();
             switch (bOutRef)
             {
@@ -453,10 +423,9 @@ namespace DAP4FM
 
         private void btnBack_Click(System.Object sender, System.EventArgs e)
         {
-            bool sim = true;
             // While a preset update is pending, the preset is read back and the loading tab is
             // shown instead of returning to the start tab.
-            if (Module1.bFlagAtualizaPreset == sim)
+            if (Module1.bFlagAtualizaPreset)
             {
                 lePreset();
                 Menu.SelectedTab = tabCarregando;
@@ -599,9 +568,7 @@ namespace DAP4FM
 
         private void button16_Click(System.Object sender, System.EventArgs e)
         {
-            bool sim = true;
-
-            if (Module1.bFlagAtualizaPreset == sim)
+            if (Module1.bFlagAtualizaPreset)
             {
                 lePreset();
                 Menu.SelectedTab = tabCarregando;
@@ -615,9 +582,7 @@ namespace DAP4FM
 
         private void button47_Click(System.Object sender, System.EventArgs e)
         {
-            bool sim = true;
-
-            if (Module1.bFlagAtualizaPreset == sim)
+            if (Module1.bFlagAtualizaPreset)
             {
                 lePreset();
                 Menu.SelectedTab = tabCarregando;
@@ -640,15 +605,10 @@ namespace DAP4FM
         private void button49_Click(System.Object sender, System.EventArgs e)
         {
 
-            int /* int */ x;
-            Button edtObj2 = null;
-
-            edtObj2 = (Button)sender;
+            Button edtObj2 = (Button)sender;
             // Tags 1 to 12 clear the matching schedule slot by setting its hour, minute and preset
             // to no selection. Any other Tag does nothing.
-            int num = Convert.ToInt16(edtObj2.Tag.ToString());
-            x = num;
-            x -= 1;
+            int x = Convert.ToInt16(edtObj2.Tag.ToString()) - 1;
 
             switch (x)
             {
@@ -728,11 +688,9 @@ namespace DAP4FM
         /// Writes udado as four characters: '0', 'x' and two uppercase hex digits. For example,
         /// 0xA7 gives "0xA7". No terminator is written, so convertido must hold at least 4 bytes.
         /// </summary>
-        unsafe private void sendHexa(byte udado, sbyte* /* sbyte */ convertido)
+        unsafe private void sendHexa(byte udado, sbyte* convertido)
         {
-            byte /* byte */ ca = 0;
-            byte /* byte */ cb = 0;
-            ca = (byte)(udado >> 4);
+            byte ca = (byte)(udado >> 4);
             // After the shift and mask ca is always between 0 and 15, so the 'G' default is never
             // reached. The same holds for the 'H' default on the low nibble.
             ca = (byte)(ca & 0x0F);
@@ -767,17 +725,14 @@ namespace DAP4FM
                         break;
                 }
             }
-            cb = udado;
-            cb = (byte)(cb & 0x0F);
+            byte cb = (byte)(udado & 0x0F);
             if (cb < 10)
             {
                 cb = (byte)(cb + '0');
             }
             else
             {
-                int indc = (int)cb;
-                indc = indc - 10;
-                switch (indc)
+                switch (cb - 10)
                 {
                     case 0:
                         cb = (byte)'A';
@@ -866,14 +821,11 @@ namespace DAP4FM
 
         private void picInput_MouseEnter(System.Object sender, System.EventArgs e)
         {
-            int /* byte */ bOutRef;
-            PictureBox picImagem = null;
-            picImagem = (PictureBox)sender;
+            PictureBox picImagem = (PictureBox)sender;
             // The Tag order here is 0 input, 1 AGC, 2 multiband, 3 limiter, 4 clipper, 5 output
             // and 6 MPX. This differs from the main-screen buttons, which count the equalizer as
             // 2.
-            bOutRef = Convert.ToInt16(picImagem.Tag.ToString());
-            bOutRef = bOutRef & 0x7F;
+            int bOutRef = Convert.ToInt16(picImagem.Tag.ToString()) & 0x7F;
 
             switch (bOutRef)
             {
@@ -903,11 +855,8 @@ namespace DAP4FM
 
         private void picInput_MouseLeave(System.Object sender, System.EventArgs e)
         {
-            int /* byte */ bOutRef;
-            PictureBox picImagem = null;
-            picImagem = (PictureBox)sender;
-            bOutRef = Convert.ToInt16(picImagem.Tag.ToString());
-            bOutRef = bOutRef & 0x7F;
+            PictureBox picImagem = (PictureBox)sender;
+            int bOutRef = Convert.ToInt16(picImagem.Tag.ToString()) & 0x7F;
 
             // After the reset, the picture for the tab that is currently selected gets its click
             // image back, and bypass indicators are reapplied last.
@@ -946,12 +895,9 @@ namespace DAP4FM
 
         private void picInput_MouseClick(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            bool sim = true;
-            int /* byte */ bOutRef;
-            PictureBox picImagem = null;
             // While a preset update is pending, a click shows the loading tab and reads the preset
             // instead of navigating.
-            if (Module1.bFlagAtualizaPreset == sim)
+            if (Module1.bFlagAtualizaPreset)
             {
                 Menu.SelectedTab = tabCarregando;
                 lePreset();
@@ -959,9 +905,8 @@ namespace DAP4FM
             else
             {
                 clearTabs();
-                picImagem = (PictureBox)sender;
-                bOutRef = Convert.ToInt16(picImagem.Tag.ToString());
-                bOutRef = bOutRef & 0x7F;
+                PictureBox picImagem = (PictureBox)sender;
+                int bOutRef = Convert.ToInt16(picImagem.Tag.ToString()) & 0x7F;
 
                 switch (bOutRef)
                 {
@@ -1021,9 +966,8 @@ namespace DAP4FM
         /// </summary>
         private void atualizaBP()
         {
-            bool sim = true;
             lbBloqueado.Text = rm.GetString("txtVisualizationModeWarning", Gci);
-            if (rbEnhancerBypassON.Checked == sim)
+            if (rbEnhancerBypassON.Checked)
             {
                 msgEnhancer.Visible = true;
             }
@@ -1032,7 +976,7 @@ namespace DAP4FM
                 msgEnhancer.Visible = false;
             }
 
-            if (rbBPProcessadorON.Checked == sim)
+            if (rbBPProcessadorON.Checked)
             {
                 picOut.Image = bitOutputPisca;
                 msgLR.Visible = true;
@@ -1049,7 +993,7 @@ namespace DAP4FM
                 }
                 msgLR.Visible = false;
             }
-            if (rbAgcBPON.Checked == sim)
+            if (rbAgcBPON.Checked)
             {
                 picAgc.Image = bitAgcPisca;
                 msgAgc.Visible = true;
@@ -1066,7 +1010,7 @@ namespace DAP4FM
                 }
                 msgAgc.Visible = false;
             }
-            if (rbMultBPON.Checked == sim)
+            if (rbMultBPON.Checked)
             {
                 picMult.Image = bitMultPisca;
                 msgMult.Visible = true;
@@ -1083,7 +1027,7 @@ namespace DAP4FM
                 }
                 msgMult.Visible = false;
             }
-            if (rbLimBPON.Checked == sim)
+            if (rbLimBPON.Checked)
             {
                 picLimiter.Image = bitLimiterPisca;
                 msgLimiter.Visible = true;

@@ -134,14 +134,14 @@ switch (endereco)
 				rbEntradaAesEbu.Checked = true;
 				vuAnalogico.Level = 0;
 				vuDigital.Level = 1;
-				picBlocoEntrada.Image = (Image) bitBlocoEntrada2;
+				picBlocoEntrada.Image = bitBlocoEntrada2;
 			}
 			else
 			{
 				rbEntradaAnalogica.Checked = true;
 				vuAnalogico.Level = 1;
 				vuDigital.Level = 0;
-				picBlocoEntrada.Image = (Image) bitBlocoEntrada1;
+				picBlocoEntrada.Image = bitBlocoEntrada1;
 			}
 			if ((sbyte) (valor >> 8) == 0)
 			{
@@ -225,12 +225,12 @@ switch (endereco)
 			if (valor == 0)
 			{
 				rbAgcBPOFF.Checked = true;
-				picBlocoAgc.Image = (Image) bitBlocoAgc1;
+				picBlocoAgc.Image = bitBlocoAgc1;
 			}
 			else
 			{
 				rbAgcBPON.Checked = true;
-				picBlocoAgc.Image = (Image) bitBlocoAgc2;
+				picBlocoAgc.Image = bitBlocoAgc2;
 			}
 			break;
 		case 37406:
@@ -357,12 +357,12 @@ switch (endereco)
 			if (valor == 0)
 			{
 				rbEnhancerBypassOFF.Checked = true;
-				picBlocoEnhancer.Image = (Image) bitBlocoEnhancer2;
+				picBlocoEnhancer.Image = bitBlocoEnhancer2;
 			}
 			else
 			{
 				rbEnhancerBypassON.Checked = true;
-				picBlocoEnhancer.Image = (Image) bitBlocoEnhancer1;
+				picBlocoEnhancer.Image = bitBlocoEnhancer1;
 			}
 			break;
 		case 37449:
@@ -441,13 +441,8 @@ switch (endereco)
 			break;
 		case 37459:
 			// Bit 0 sets the hold check box and bit 1 the soft check box.
-			cbEnhancerHold.Checked = System.Convert.ToByte(valor & 1) != 0;
-			byte soft = 0;
-			if ((valor & 2) != 0)
-			{
-				soft = 1;
-			}
-			cbEnhancerSoft.Checked = soft != 0;
+			cbEnhancerHold.Checked = (valor & 1) != 0;
+			cbEnhancerSoft.Checked = (valor & 2) != 0;
 			break;
 		case 41537:
 			tbVolumeGanho.Value = valor;
@@ -524,12 +519,12 @@ switch (endereco)
 			if (valor == 0)
 			{
 				rbMultBPOFF.Checked = true;
-				picBlocoMult.Image = (Image) bitBlocoMult1;
+				picBlocoMult.Image = bitBlocoMult1;
 			}
 			else
 			{
 				rbMultBPON.Checked = true;
-				picBlocoMult.Image = (Image) bitBlocoMult2;
+				picBlocoMult.Image = bitBlocoMult2;
 			}
 			break;
 		case 41534:
@@ -642,12 +637,12 @@ switch (endereco)
 			if (valor == 0)
 			{
 				rbLimBPOFF.Checked = true;
-				picBlocoLimiter.Image = (Image) bitBlocoLimiter1;
+				picBlocoLimiter.Image = bitBlocoLimiter1;
 			}
 			else
 			{
 				rbLimBPON.Checked = true;
-				picBlocoLimiter.Image = (Image) bitBlocoLimiter2;
+				picBlocoLimiter.Image = bitBlocoLimiter2;
 			}
 			break;
 		case 45601:
@@ -779,7 +774,7 @@ switch (endereco)
 					rbPreEnfase75.Checked = false;
 					rbPreEnfase50.Checked = true;
 					cbDeEnfaseON.Visible = true;
-					picBlocoHF.Image = (Image) bitBlocoHF1;
+					picBlocoHF.Image = bitBlocoHF1;
 				}
 				else
 				{
@@ -789,7 +784,7 @@ switch (endereco)
 					// With 75 selected the de-emphasis box is hidden and unchecked, but bit 3
 					// below sets its checked state again.
 					cbDeEnfaseON.Checked = false;
-					picBlocoHF.Image = (Image) bitBlocoHF2;
+					picBlocoHF.Image = bitBlocoHF2;
 				}
 				if ((valor & 4) != 0)
 				{
@@ -814,7 +809,7 @@ switch (endereco)
 					// Bypass hides the de-emphasis box whatever pre-emphasis is selected; without
 					// bypass it is shown only for 50.
 					cbDeEnfaseON.Visible = false;
-					picBlocoSaida2.Image = (Image) bitBlocoSaida4;
+					picBlocoSaida2.Image = bitBlocoSaida4;
 				}
 				else
 				{
@@ -828,7 +823,7 @@ switch (endereco)
 					{
 						cbDeEnfaseON.Visible = true;
 					}
-					picBlocoSaida2.Image = (Image) bitBlocoSaida3;
+					picBlocoSaida2.Image = bitBlocoSaida3;
 				}
 				if ((sbyte) (valor >> 8) == 0)
 				{
@@ -934,21 +929,15 @@ switch (endereco)
 			timerEnvioPreset.Enabled = true;
 		}
 		
-		/// <summary>
-		/// Returns a one-byte bool when marshalled.
-		/// </summary>
-		[return: MarshalAs(UnmanagedType.U1)]
 		private unsafe bool SendPacketFast(byte* dados, int tam, int timeout)
 		{
-			int indice;
-			byte[] array = null;
-			// The UDP path is taken only when timeout is 0 and GetTransmissao() returns 1;
+			// The UDP path is taken only when timeout is 0 and GetTransmissao() returns ETH;
 			// otherwise EscreveHardware writes the packet.
-			if (timeout != 0 || envio.GetTransmissao() != 1)
+			if (timeout != 0 || envio.GetTransmissao() != EnviarPacote.ETH)
 			{
-				// In transmission mode 1 with a timeout, timerAlive restarts with that interval
-				// while the write runs and is stopped afterwards in every case.
-				if (envio.GetTransmissao() == 1)
+				// In ETH transmission with a timeout, timerAlive restarts with that interval while
+				// the write runs and is stopped afterwards in every case.
+				if (envio.GetTransmissao() == EnviarPacote.ETH)
 				{
 					timerAlive.Enabled = false;
 					timerAlive.Interval = timeout;
@@ -961,8 +950,8 @@ switch (endereco)
 			// The UDP buffer holds 70 bytes, so tam above 70 throws IndexOutOfRangeException while
 			// copying. Only the first tam bytes are sent, and the method returns true without
 			// checking delivery.
-			array = new byte[70];
-			indice = 0;
+			byte[] array = new byte[70];
+			int indice = 0;
 			while (indice < tam)
 			{
 				array[indice] = dados[indice];

@@ -231,8 +231,7 @@ namespace DAP4FM
 
 		private void button46_Click(object sender, EventArgs e)
 		{
-			bool bFlagAtualizaPreset = Module1.bFlagAtualizaPreset;
-			if (bFlagAtualizaPreset)
+			if (Module1.bFlagAtualizaPreset)
 			{
 				lePreset();
 				Menu.SelectedTab = tabCarregando;
@@ -302,8 +301,7 @@ namespace DAP4FM
 			else
 			{
 				exportPreset.FileName = listaPresetFabrica.Text + ".pre";
-				bool flag = exportPreset.ShowDialog() == DialogResult.Cancel;
-				if (!flag)
+				if (exportPreset.ShowDialog() != DialogResult.Cancel)
 				{
 					lePreset();
 					Module1.bTipoPreset = 2;
@@ -315,8 +313,7 @@ namespace DAP4FM
 
 		private void Form1_KeyDown(object sender, KeyEventArgs e)
 		{
-			bool control = e.Control;
-			if (control)
+			if (e.Control)
 			{
 				e.SuppressKeyPress = true;
 				e.Handled = true;
@@ -326,8 +323,7 @@ namespace DAP4FM
 
 		protected override bool ProcessTabKey(bool forward)
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 
 		private void set_timeOut_Tick(int timeout)
@@ -372,13 +368,11 @@ namespace DAP4FM
 
 		private void senha1_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = (e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b';
-			if (flag)
+			if ((e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b')
 			{
 				e.KeyChar = '\0';
 			}
-			bool flag2 = e.KeyChar >= '!' && e.KeyChar <= '?';
-			if (flag2)
+			if (e.KeyChar >= '!' && e.KeyChar <= '?')
 			{
 				senha2.Select();
 			}
@@ -386,15 +380,13 @@ namespace DAP4FM
 
 		private void senha2_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = (e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b';
-			if (flag)
+			if ((e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b')
 			{
 				e.KeyChar = '\0';
 			}
 			else
 			{
-				bool flag2 = e.KeyChar >= '!' && e.KeyChar <= '?';
-				if (flag2)
+				if (e.KeyChar >= '!' && e.KeyChar <= '?')
 				{
 					senha3.Select();
 				}
@@ -403,15 +395,13 @@ namespace DAP4FM
 
 		private void senha3_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = (e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b';
-			if (flag)
+			if ((e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b')
 			{
 				e.KeyChar = '\0';
 			}
 			else
 			{
-				bool flag2 = e.KeyChar >= '!' && e.KeyChar <= '?';
-				if (flag2)
+				if (e.KeyChar >= '!' && e.KeyChar <= '?')
 				{
 					senha4.Select();
 				}
@@ -420,15 +410,13 @@ namespace DAP4FM
 
 		private void senha4_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = (e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b';
-			if (flag)
+			if ((e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b')
 			{
 				e.KeyChar = '\0';
 			}
 			else
 			{
-				bool flag2 = e.KeyChar >= '!' && e.KeyChar <= '?';
-				if (flag2)
+				if (e.KeyChar >= '!' && e.KeyChar <= '?')
 				{
 					btnSendPassword.Select();
 				}
@@ -437,8 +425,7 @@ namespace DAP4FM
 
 		private void ipc1_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = (e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b';
-			if (flag)
+			if ((e.KeyChar > '9' || e.KeyChar < '0') && e.KeyChar != '\b')
 			{
 				e.KeyChar = '\0';
 			}
@@ -448,8 +435,7 @@ namespace DAP4FM
 		{
 			txtIPConnection.Text = (string)gridFinder.Rows[e.RowIndex].Cells[0].Value;
 			porta.Text = (string)gridFinder.Rows[e.RowIndex].Cells[1].Value;
-			bool flag = porta.Text != "";
-			if (flag)
+			if (porta.Text != "")
 			{
 				btnEthernetConnect.PerformClick();
 			}
@@ -457,8 +443,7 @@ namespace DAP4FM
 
 		private void cbDebugArea_CheckedChanged(object sender, EventArgs e)
 		{
-			bool @checked = cbDebugArea.Checked;
-			if (@checked)
+			if (cbDebugArea.Checked)
 			{
 				gbDebugArea.Visible = true;
 			}
