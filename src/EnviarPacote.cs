@@ -331,7 +331,7 @@ partial class EnviarPacote
         Marshal.Copy((IntPtr)dados, pacote, 0, tam);
         if (!envia(pacote))
             return false;
-        DAP4FM.Module1.es = true;
+        DAP4FM.Module1.bAguardaResposta = true;
         pacoteChegou = 0;
         while (pacoteChegou == 0)
         {
@@ -346,7 +346,7 @@ partial class EnviarPacote
                 Thread.Sleep(1);
             }
         }
-        DAP4FM.Module1.es = false;
+        DAP4FM.Module1.bAguardaResposta = false;
         return pacoteChegou == 1;
     }
 }

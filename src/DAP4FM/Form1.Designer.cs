@@ -243,7 +243,7 @@ namespace DAP4FM
             FormUpdateTimer = Relogio(100, FormUpdateTimer_Tick);
             timerAlive = Relogio(1000, timerAlive_Tick);
             timerEnvioPreset = Relogio(200, timerEnvioPreset_Tick);
-            Relogio(1000, timerReconecct_Tick).Enabled = true;
+            Relogio(1000, timerReconnect_Tick).Enabled = true;
             timeOut = Relogio(1000, timeOut_Tick);
             exportPreset = new SaveFileDialog();
 

@@ -137,19 +137,19 @@ namespace DAP4FM
         /// <summary>
         /// Fires once per second and resets the connection state so the link can be retried.
         /// </summary>
-        private void timerReconecct_Tick(System.Object sender, EventArgs e)//1 seg
+        private void timerReconnect_Tick(System.Object sender, EventArgs e)//1 seg
         {
 
             envio.iConnect = 0;
         }
 
         /// <summary>
-        /// Fires once per second. It sets pacoteChegou to 2 only when Module1.es is true and the
-        /// transmission mode is ETH; otherwise it does nothing.
+        /// Fires once per second. It sets pacoteChegou to 2 only when Module1.bAguardaResposta is
+        /// true and the transmission mode is ETH; otherwise it does nothing.
         /// </summary>
         private void timerAlive_Tick(System.Object sender, EventArgs e)//1 seg
         {
-            if (Module1.es)
+            if (Module1.bAguardaResposta)
             {
                 if (envio.GetTransmissao() == EnviarPacote.ETH)
                 {

@@ -103,11 +103,11 @@ namespace DAP4FM
 
         /// <summary>
         /// Pede as palavras de estado e trata tudo o que chegou do equipamento e do finder, a nao
-        /// ser durante uma escrita que aguarda resposta (Module1.es).
+        /// ser durante uma escrita que aguarda resposta (Module1.bAguardaResposta).
         /// </summary>
         private void FormUpdateTimer_Tick(object sender, EventArgs e)
         {
-            if (Module1.es)
+            if (Module1.bAguardaResposta)
                 return;
             try
             {

@@ -17,7 +17,7 @@ namespace DAP4FM
         public static bool senhaOK;
         public static bool fc;
         public static bool ew;
-        public static bool es;                      // escrita aguardando resposta do equipamento
+        public static bool bAguardaResposta;        // escrita aguardando resposta do equipamento
         public static bool closeFlag;               // fechar o handle do dispositivo ao sair
         public static IntPtr ov;                    // handle do dispositivo
 
